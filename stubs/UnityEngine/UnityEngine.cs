@@ -65,7 +65,7 @@ namespace UnityEngine
 		/// passed only to a method that takes a parameter.
 		/// </summary>
 		public void SendMessage(string methodName, object value = null) {
-			foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList()) {
+			foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList()){
 				System.Reflection.MethodInfo method = script.GetType().GetMethod(methodName);
 				if (method != null){
 					method.Invoke(script, method.GetParameters().Length == 0 ? null : new[] { value });
