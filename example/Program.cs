@@ -74,7 +74,9 @@ public static class Game
 		}
 		target?.SendMessage(words[0]);
 		objects.ForEach(g => g.SendMessage("Update"));
+		GUI.inPass = true;
 		objects.ForEach(g => g.SendMessage("OnGUI"));
+		GUI.inPass = false;
 
 		if (Application.quitting){
 			return Show() + " | quit";

@@ -62,7 +62,6 @@ public class pauseScript : MonoBehaviour
 		else if (optionsp == true){
 			// OnGUI draws the three option buttons on every later GUI pass while this stays true.
 			turnOnGUIOn = true;
-			OnGUI();
 		}
 	}
 

@@ -79,8 +79,9 @@ public class GameTests
 	public void PauseInALevel() {
 		Assert.EndsWith("shown: none | buttons: none | timeScale 1 | music on", Game.Begin("Level7"));
 		Assert.EndsWith("shown: optionsBtn quitBtn | buttons: none | timeScale 0 | music off", Game.Frame("Pause"));
-		Game.Frame("OnMouseUp optionsBtn");
-		Assert.Contains("| buttons: Graphics Options (800,220 100x50), Sound Options (800,150 100x50), Other Options (800,100 100x50) |", Game.Frame(""));
+		string options = "| buttons: Graphics Options (800,220 100x50), Sound Options (800,150 100x50), Other Options (800,100 100x50) |";
+		Assert.Contains(options, Game.Frame("OnMouseUp optionsBtn"));
+		Assert.Contains(options, Game.Frame(""));
 		Assert.EndsWith("| quit", Game.Frame("OnMouseUp quitBtn"));
 	}
 

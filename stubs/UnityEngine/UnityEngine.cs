@@ -169,12 +169,17 @@ namespace UnityEngine
 		//The mouse click of this frame, in screen points from the top left, and the buttons drawn
 		public static (float x, float y)? click;
 		public static readonly List<string> drawn = new List<string>();
+		//Set by the engine's part while it sends OnGUI; the GUI calls work only then
+		public static bool inPass;
 
 		/// <summary>
 		/// True in the frame in which the mouse clicks inside position; the first such button takes
 		/// the click.
 		/// </summary>
 		public static bool Button(Rect position, string text, GUIStyle style = null) {
+			if (!inPass){
+				throw new System.ArgumentException("You can only call GUI functions from inside OnGUI.");
+			}
 			drawn.Add(text + " (" + position + ")");
 			if (click.HasValue && position.Contains(click.Value.x, click.Value.y)){
 				click = null;
