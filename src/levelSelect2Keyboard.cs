@@ -46,11 +46,10 @@ public class levelSelect2Keyboard : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sent by the hovered item in levelSelect2; the parameter name is escaped because bool is a
-	/// keyword.
+	/// Sent by the hovered item in levelSelect2.
 	/// </summary>
-	public void mouseOver (bool @bool) {
-		this.mouseOverp = @bool;
+	public void mouseOver (bool mouseIsOver) {
+		this.mouseOverp = mouseIsOver;
 	}
 
 	public void Update () {

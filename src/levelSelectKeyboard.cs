@@ -45,8 +45,8 @@ public class levelSelectKeyboard : MonoBehaviour
 		mainCamera = GameObject.FindWithTag("MainCamera"); //Find the main camera
 	}
 
-	public void mouseOver (bool @bool) {
-		this.mouseOverp = @bool;
+	public void mouseOver (bool mouseIsOver) {
+		this.mouseOverp = mouseIsOver;
 	}
 
 	public void Update () {

@@ -17,8 +17,8 @@ public class mainMenuKeyboard : MonoBehaviour
 
 	public int menuIndex;
 
-	public void mouseOver (bool @bool) {
-		this.mouseOverp = @bool;
+	public void mouseOver (bool mouseIsOver) {
+		this.mouseOverp = mouseIsOver;
 	}
 
 	public void Update () {
