@@ -66,8 +66,7 @@ public class pauseScript : MonoBehaviour
 	}
 
 	public void OnGUI(){
-		bool isTrue = true;
-		if (turnOnGUIOn == isTrue){
+		if (turnOnGUIOn == true){
 			GUI.backgroundColor = Color.magenta;
 
 			//Switch to other graphic options
